@@ -50,7 +50,7 @@ public class bomb : MonoBehaviour {
 
         GameObject inGam;
         inGam= new GameObject();
-        inGam.AddComponent<inGameGui>();
+        inGam.AddComponent<EndGameNextLevel>();
 
 
 
