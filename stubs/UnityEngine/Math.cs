@@ -15,9 +15,7 @@ namespace UnityEngine
 		public static Vector3 up => new Vector3(0, 1, 0);
 		public static Vector3 down => new Vector3(0, -1, 0);
 
-		public float magnitude => Numerics.Length();
-
-		public static float Distance (Vector3 a, Vector3 b) => (a - b).magnitude;
+		public static float Distance (Vector3 a, Vector3 b) => N.Vector3.Distance(a.Numerics, b.Numerics);
 
 		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator - (Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
