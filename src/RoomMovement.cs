@@ -18,7 +18,7 @@ public class RoomMovement : MonoBehaviour {
 				dir.y=temp;
 				// rotation.z is a quaternion component, sin(angle/2): 0.22 is about 25.4 degrees
 				// and 0.26 about 30.1.
-				if (transform.rotation.z<0.22)
+				if (transform.rotation.z<0.22 && temp<0)
 					transform.Rotate(0, 0, temp *-rotateSpeed);
 				
 				if (transform.rotation.z>0.22)
@@ -27,7 +27,7 @@ public class RoomMovement : MonoBehaviour {
 					if(transform.rotation.z <0.26)
 						transform.Rotate(0, 0, -0.1f);
 				}
-				if (transform.rotation.z>-0.22)
+				if (transform.rotation.z>-0.22 && temp>0)
 					transform.Rotate(0, 0,temp *-rotateSpeed );
 				
 				if (transform.rotation.z<-0.22)

@@ -33,7 +33,8 @@ bool objectiveComplete = false;
 		// limits this to one run.
 		if (PlayerPrefs.GetInt ("snowing") == 0 && !objectiveComplete) {
 			GameObject explo = GameObject.Find("Snow_WithSplash_Legacy_Prefab");
-			explo.SetActive(false);
+			if (explo != null)
+				explo.SetActive(false);
 			objectiveComplete = true;
 		}
 	

@@ -132,9 +132,9 @@ public class bomb : MonoBehaviour {
             GetComponent<AudioSource>().pitch= startingPitch;
         }
 
-        // Speed returns to minimumSpeed on space release and on every frame the touch button is
-        // not held.
-        if (Input.GetKeyUp("space") || !touchButtonPressed)
+        // Speed returns to minimumSpeed on space release and on every frame neither the touch
+        // button nor space is held.
+        if (Input.GetKeyUp("space") || !touchButtonPressed && !Input.GetKey("space"))
         {
             powerbutton = false;
             speed = minimumSpeed;

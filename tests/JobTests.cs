@@ -35,6 +35,13 @@ public class JobTests : HostTest
 		Assert.Equal(4, ReaminingBombCounter.remainingBalls);
 		Assert.Contains(GUI.drawn, drawn => drawn.name == "bar");
 		Assert.Contains(GUI.drawn, drawn => drawn.name == "barhor");
+
+		Input.Press("space");
+		Host.Frames(20);
+		Assert.Equal(1000, bomb.speed);
+		Input.Release("space");
+		Host.Frames(1);
+		Assert.Equal(3, ReaminingBombCounter.remainingBalls);
 	}
 
 	[Fact]
@@ -251,6 +258,19 @@ public class JobTests : HostTest
 		Input.Release("2");
 		Host.Frames(1);
 		Assert.Equal(0.7f, Shader.GetGlobalFloat("_SnowAmount"), 3);
+
+		// A scene that starts with snow on, turned off from the button.
+		Host.Load("Level2");
+		snowing = Host.Make("SnowingObject");
+		snow = Host.Make("Snow_WithSplash_Legacy_Prefab");
+		snow.transform.parent = snowing.transform;
+		button = Host.Make("Snow button");
+		button.AddComponent<SnowDeactivatorButton>();
+		Host.Frames(1);
+		button.SendMessage("OnMouseDown");
+		Host.Frames(1);
+		Assert.False(snow.activeInHierarchy);
+		Assert.DoesNotContain("NullReferenceException", console.ToString());
 	}
 
 	[Fact]
@@ -277,6 +297,15 @@ public class JobTests : HostTest
 		Assert.Equal(-100 * 10 / 60f, ball.transform.position.x, 3);
 		Assert.Equal(100 * 10 / 60f, ball.transform.position.y, 3);
 		Assert.InRange(room.transform.rotation.z, 0.21f, 0.23f);
+		Input.acceleration = new Vector3(-1, 0, 0);
+		Host.Frames(100);
+		Assert.InRange(room.transform.rotation.z, 0.21f, 0.23f);
+		Input.acceleration = new Vector3(1, 0, 0);
+		Host.Frames(150);
+		Assert.InRange(room.transform.rotation.z, -0.05f, -0.03f);
+		Host.Frames(150);
+		Assert.InRange(room.transform.rotation.z, -0.23f, -0.21f);
+		Input.acceleration = Vector3.zero;
 		Assert.Equal(new Vector3(0.4f, 1, 1), text.transform.position);
 
 		Player.quit = false;
