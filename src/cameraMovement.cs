@@ -87,12 +87,12 @@ public class cameraMovement : MonoBehaviour {
     public void goLeft()
     {
         // RotateAround takes degrees, so the default speed of 8 turns 32 degrees per second.
-        transform.RotateAround(point, new Vector3(0.0f, 1.0f, 0.0f), Time.deltaTime * playerSpeed * 4);
+        transform.RotateAround(point, Vector3.up, Time.deltaTime * playerSpeed * 4);
     }
 
     void goRight()
     {
-        transform.RotateAround(point, new Vector3(0.0f,-1.0f,0.0f), Time.deltaTime*playerSpeed *4);
+        transform.RotateAround(point, Vector3.down, Time.deltaTime*playerSpeed *4);
     }
 
     void goUp()
