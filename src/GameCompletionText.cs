@@ -1,6 +1,5 @@
 using UnityEngine;
 using GooglePlayGames;
-using System;
 
 /// <summary>
 /// Shows the end-of-game message, slides it into view and reports the achievement and summed score
@@ -18,9 +17,6 @@ public class GameCompletionText : MonoBehaviour {
 	// Yazinin hareket etme hizi.
 	float textMoveSpeed = 0.5f;
 
-	static Action<bool> fn;
-	static Action<bool> fo;
-	
 	string gameFinished = "ACHIEVEMENT_ID_PLACEHOLDER";
 	string leaderboard = "LEADERBOARD_ID_PLACEHOLDER";
 

@@ -302,7 +302,7 @@ public class bomb : MonoBehaviour {
                     ball.GetComponent<Rigidbody>().AddForce(ball.transform.forward * speed);
                     ball.GetComponent<Collider>().material = new PhysicMaterial("Bouncy");
                     string randomBallMat= ballMat[Random.Range(0,ballMat.Length)];
-                    Material ballMaterial= (Material)(Resources.Load(randomBallMat, typeof(Material)) as Material);
+                    Material ballMaterial= Resources.Load(randomBallMat, typeof(Material)) as Material;
                     ball.GetComponent<Renderer>().material = ballMaterial;
                     GameObject pfx = GameObject.Find("Exp");
                     ball.transform.localScale = new Vector3(ballSize, ballSize, ballSize);
@@ -345,7 +345,6 @@ public class bomb : MonoBehaviour {
         {
 
             GameObject pfx = GameObject.Find("Exp");            
-            Vector3 position = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             GameObject zombieRagdoll = Instantiate(Resources.Load("zombieRagdoll"), pfx.transform.position, pfx.transform.rotation) as GameObject;
             zombieRagdoll.transform.rotation = GameObject.Find("Main Camera").transform.rotation;
             GameObject zombieObj = GameObject.FindGameObjectWithTag("zombie");
@@ -375,7 +374,7 @@ public class bomb : MonoBehaviour {
                     ball.GetComponent<Collider>().material = new PhysicMaterial("Bouncy");
                     ball.GetComponent<Rigidbody>().mass = 0.01f;
                     ball.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
-                    Material ballMaterial = (Material)(Resources.Load("Concretepattern09", typeof(Material)) as Material);
+                    Material ballMaterial = Resources.Load("Concretepattern09", typeof(Material)) as Material;
                     ball.GetComponent<Renderer>().material = ballMaterial;
                     ball.GetComponent<Rigidbody>().mass = ballMass;
                     if (silindir.GetComponent<Animation>().isPlaying)
@@ -412,7 +411,7 @@ public class bomb : MonoBehaviour {
     /// </summary>
     void ChangeBallSize()
     {
-        if (ballSize == ballSize && ballSize < 3.5f)
+        if (ballSize < 3.5f)
         {
             ballSize = ballSize + 0.5f;
             ballMass = ballMass * 2f;

@@ -18,7 +18,7 @@ public class kirilma : MonoBehaviour {
 			ContactPoint contact= hit.contacts[0];
 			Vector3 location= contact.point;
 			// From this hit on, the struck block falls under physics.
-			Rigidbody rb= transform.gameObject.AddComponent<Rigidbody>();
+			gameObject.AddComponent<Rigidbody>();
 			Debug.Log(location);
 		}
 	}
