@@ -56,7 +56,7 @@ public class EndGameNextLevel : MonoBehaviour {
 		{
 			if(objectiveComplete == false)
 			{
-				GameObject _gameObject = GameObject.Find ("Snow_WithSplash_Legacy_Prefab");
+				GameObject snowPrefab = GameObject.Find ("Snow_WithSplash_Legacy_Prefab");
 				
 				objectiveComplete = true;
 			}
@@ -73,85 +73,85 @@ public class EndGameNextLevel : MonoBehaviour {
 		float panelHeigth = Screen.height / 7f;
 
 		// Textler
-		var pressed = Resources.Load ("NextLevelButtonPressed", typeof(Texture)) as Texture;
-		var released = Resources.Load ("NextLevelButtonReleased", typeof(Texture)) as Texture;
+		var nextLevelPressed = Resources.Load ("NextLevelButtonPressed", typeof(Texture)) as Texture;
+		var nextLevelReleased = Resources.Load ("NextLevelButtonReleased", typeof(Texture)) as Texture;
 		
-		var pressed2 = Resources.Load ("ReturnToMenuButtonPressed", typeof(Texture)) as Texture;
-		var released2 = Resources.Load ("ReturnToMenuButtonReleased", typeof(Texture)) as Texture;
+		var menuPressed = Resources.Load ("ReturnToMenuButtonPressed", typeof(Texture)) as Texture;
+		var menuReleased = Resources.Load ("ReturnToMenuButtonReleased", typeof(Texture)) as Texture;
 		
-		var pressed3 = Resources.Load ("SelectLevelButtonPressed", typeof(Texture)) as Texture;
-		var released3 = Resources.Load ("SelectLevelButtonReleased", typeof(Texture)) as Texture;
+		var selectLevelPressed = Resources.Load ("SelectLevelButtonPressed", typeof(Texture)) as Texture;
+		var selectLevelReleased = Resources.Load ("SelectLevelButtonReleased", typeof(Texture)) as Texture;
 		
-		var pressed4 = Resources.Load ("ContinueButtonPressed", typeof(Texture)) as Texture;
-		var released4 = Resources.Load ("ContinueButtonReleased", typeof(Texture)) as Texture;
+		var continuePressed = Resources.Load ("ContinueButtonPressed", typeof(Texture)) as Texture;
+		var continueReleased = Resources.Load ("ContinueButtonReleased", typeof(Texture)) as Texture;
 		
-		var pressed5 = Resources.Load ("RestartButtonPressed", typeof(Texture)) as Texture;
-		var released5 = Resources.Load ("RestartButtonReleased", typeof(Texture)) as Texture;
+		var restartPressed = Resources.Load ("RestartButtonPressed", typeof(Texture)) as Texture;
+		var restartReleased = Resources.Load ("RestartButtonReleased", typeof(Texture)) as Texture;
 		
-		var pressed6 = Resources.Load ("SnowButtonPressed", typeof(Texture)) as Texture;
-		var released6 = Resources.Load ("SnowButtonReleased", typeof(Texture)) as Texture;
+		var snowPressed = Resources.Load ("SnowButtonPressed", typeof(Texture)) as Texture;
+		var snowReleased = Resources.Load ("SnowButtonReleased", typeof(Texture)) as Texture;
 		
 		// Each pressed flag picks the pressed image for later draws. Apart from the snow flag,
 		// nothing in this script clears them.
 		if (nextLevelButtonPressed == false)
 		{
-			nextLevelButton = released;
+			nextLevelButton = nextLevelReleased;
 			
 		}
 		
 		else
 		{
-			nextLevelButton = pressed;
+			nextLevelButton = nextLevelPressed;
 		}
 		
 		if (menuButtonPressed == false)
 		{
-			menuButton = released2;
+			menuButton = menuReleased;
 		}
 		
 		else
 		{
-			menuButton = pressed2;
+			menuButton = menuPressed;
 		}
 		
 		if (selectLevelButtonPressed == false)
 		{
-			selectLevelButton = released3;
+			selectLevelButton = selectLevelReleased;
 		}
 		
 		else
 		{
-			selectLevelButton = pressed3;
+			selectLevelButton = selectLevelPressed;
 		}
 		
 		if (continueButtonPressed == false)
 		{
-			continueButton = released4;
+			continueButton = continueReleased;
 		}
 		
 		else
 		{
-			continueButton = pressed4;
+			continueButton = continuePressed;
 		}
 		
 		if (restartButtonPressed == false)
 		{
-			restartButton = released5;
+			restartButton = restartReleased;
 		}
 		
 		else
 		{
-			restartButton = pressed5;
+			restartButton = restartPressed;
 		}
 		
 		if (snowButtonPressed == false)
 		{
-			snowButton = released6;
+			snowButton = snowReleased;
 		}
 		
 		else
 		{
-			snowButton = pressed6;
+			snowButton = snowPressed;
 		}
 		
 		// Eger level sonuncu level degilse ve oyun bittiyse, next level buttonu aktif yapiliyor.
@@ -393,11 +393,11 @@ public class EndGameNextLevel : MonoBehaviour {
 				print (snowCounter);
 				print (snowButtonPressed);
 				
-				GameObject _gameObject = GameObject.Find ("Snow_WithSplash_Legacy_Prefab");
+				GameObject snowPrefab = GameObject.Find ("Snow_WithSplash_Legacy_Prefab");
 				
 				if (snowActive == true)
 				{
-					_gameObject.SetActive(false);
+					snowPrefab.SetActive(false);
 					snowActive = false;
 					
 					// Saved so Start in the next scene restores the same choice.
@@ -409,10 +409,10 @@ public class EndGameNextLevel : MonoBehaviour {
 					// GameObject.Find skips inactive objects, so the deactivated snow prefab is
 					// reached through its active parent instead. Every child of the parent is
 					// switched on.
-					GameObject systemObject = GameObject.Find("SnowingObject");
+					GameObject snowingObject = GameObject.Find("SnowingObject");
 					PlayerPrefs.SetInt("snowing", 1);
 					
-					foreach (Transform child in systemObject.transform)
+					foreach (Transform child in snowingObject.transform)
 					{
 						child.gameObject.SetActive(true);
 					}

@@ -32,9 +32,9 @@ bool objectiveComplete = false;
 		// Find only sees active objects and would return null once the snow is hidden, so the flag
 		// limits this to one run.
 		if (PlayerPrefs.GetInt ("snowing") == 0 && !objectiveComplete) {
-			GameObject explo = GameObject.Find("Snow_WithSplash_Legacy_Prefab");
-			if (explo != null)
-				explo.SetActive(false);
+			GameObject snowPrefab = GameObject.Find("Snow_WithSplash_Legacy_Prefab");
+			if (snowPrefab != null)
+				snowPrefab.SetActive(false);
 			objectiveComplete = true;
 		}
 	
@@ -42,19 +42,19 @@ bool objectiveComplete = false;
 
 	void OnMouseDown () {
 
-		GameObject explo = GameObject.Find("Snow_WithSplash_Legacy_Prefab");
+		GameObject snowPrefab = GameObject.Find("Snow_WithSplash_Legacy_Prefab");
 
 		if (snowActive) {
-			explo.SetActive(false);
+			snowPrefab.SetActive(false);
 			snowActive = false;
 			PlayerPrefs.SetInt("snowing", 0);
 
 		} else if (!snowActive) {
 
-			GameObject explo3 = GameObject.Find("SnowingObject");
+			GameObject snowingObject = GameObject.Find("SnowingObject");
 			PlayerPrefs.SetInt("snowing", 1);
 
-			foreach (Transform child in explo3.transform)
+			foreach (Transform child in snowingObject.transform)
 				child.gameObject.SetActive(true);
 
 			snowActive = true;

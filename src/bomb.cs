@@ -48,9 +48,9 @@ public class bomb : MonoBehaviour {
         // The shot count lives on ReaminingBombCounter, and every level starts with 5 here.
         ReaminingBombCounter.remainingBalls = 5;
 
-        GameObject inGam;
-        inGam= new GameObject();
-        inGam.AddComponent<EndGameNextLevel>();
+        GameObject inGameGui;
+        inGameGui= new GameObject();
+        inGameGui.AddComponent<EndGameNextLevel>();
 
 
 
@@ -173,8 +173,8 @@ public class bomb : MonoBehaviour {
         Texture2D normalBarHor = Resources.Load("bar3hor", typeof(Texture2D)) as Texture2D;
         Texture normalZombie = Resources.Load("zombieReleased", typeof(Texture)) as Texture;
         Texture pushedZombie = Resources.Load("zombiePressed", typeof(Texture)) as Texture;
-        Texture normalBallPng = Resources.Load("ballPressed", typeof(Texture)) as Texture;
-        Texture pushedBallPng = Resources.Load("ballReleased", typeof(Texture)) as Texture;
+        Texture pushedBallPng = Resources.Load("ballPressed", typeof(Texture)) as Texture;
+        Texture normalBallPng = Resources.Load("ballReleased", typeof(Texture)) as Texture;
 
         Texture machine = Resources.Load("machine", typeof(Texture)) as Texture;
 
@@ -218,11 +218,11 @@ public class bomb : MonoBehaviour {
 
         if (normalBall)
         {
-            ballImage = normalBallPng;
+            ballImage = pushedBallPng;
         }
         else
         {
-            ballImage = pushedBallPng;
+            ballImage = normalBallPng;
         }
 
         // Mode buttons exist only in these scenes, and each sets exactly one of the three mode

@@ -12,9 +12,9 @@ public class summonBuilding : MonoBehaviour
 			{
 				for(int k=5;k<10;k++)
 				{
-					GameObject makok =GameObject.CreatePrimitive(PrimitiveType.Cube);
-					makok.AddComponent<Rigidbody>();
-					makok.transform.position=new Vector3(j,i,k);
+					GameObject cube =GameObject.CreatePrimitive(PrimitiveType.Cube);
+					cube.AddComponent<Rigidbody>();
+					cube.transform.position=new Vector3(j,i,k);
 				}
 			}
 		}
@@ -26,9 +26,9 @@ public class summonBuilding : MonoBehaviour
 			{
 				for(int k=15;k<20;k++)
 				{
-					GameObject makok =GameObject.CreatePrimitive(PrimitiveType.Cube);
-					makok.AddComponent<Rigidbody>();
-					makok.transform.position=new Vector3(j,i,k);
+					GameObject cube =GameObject.CreatePrimitive(PrimitiveType.Cube);
+					cube.AddComponent<Rigidbody>();
+					cube.transform.position=new Vector3(j,i,k);
 				}
 			}
 		}
